@@ -59,7 +59,8 @@ public static class Host
 	{
 		GameObject tapped = GameObject.All.Find(o => o.name == line);
 		Input.key = line == "esc" ? KeyCode.Escape : KeyCode.None;
-		if(Input.down = tapped != null)
+		Input.down = tapped != null;
+		if(Input.down)
 		{
 			Input.mousePosition.x = tapped.GetComponent<Collider>().area.x;
 			tapped.SendMessage("OnMouseDown");
