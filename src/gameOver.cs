@@ -51,13 +51,13 @@ public class gameOver : MonoBehaviour
 		
 		// Buttons are laid out right to left from the screen edge, e.g. width 800 gives x 730, 658
 		// and 584, each 110 px below the top.
-		int sogad = Screen.width;
-		sogad -= 70;
-		SoundBtn.pixelInset = new Rect(sogad, Screen.height - 110, 60, 40);
-		sogad -= 72;
-		Pause.pixelInset = new Rect(sogad, Screen.height - 110, 60, 40);
-		sogad -= 74;
-		Home.pixelInset = new Rect(sogad, Screen.height - 110, 60, 40);
+		int x = Screen.width;
+		x -= 70;
+		SoundBtn.pixelInset = new Rect(x, Screen.height - 110, 60, 40);
+		x -= 72;
+		Pause.pixelInset = new Rect(x, Screen.height - 110, 60, 40);
+		x -= 74;
+		Home.pixelInset = new Rect(x, Screen.height - 110, 60, 40);
 		Sound.menu();
 		
 		
