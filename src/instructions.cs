@@ -13,9 +13,9 @@ public class instructions : MonoBehaviour {
 		}
 		
 		// Centres a 300x150 panel on screen.
-		int w = Screen.width / 2 - 150;
-		int h = Screen.height / 2 - 75;
-		guiTexture.pixelInset = new Rect(w, h, 300, 150);
+		int x = Screen.width / 2 - 150;
+		int y = Screen.height / 2 - 75;
+		guiTexture.pixelInset = new Rect(x, y, 300, 150);
 	}
 	
 	void OnMouseDown () 
