@@ -45,7 +45,7 @@ public class gameOver : MonoBehaviour
 		if(loadInter > 2)
 		{
 			loadInter = 0;
-			interstentialAd();
+			interstitialAd();
 		}
 		
 		
@@ -78,7 +78,7 @@ public class gameOver : MonoBehaviour
 	
 	
 	public static int loadInter;
-	void interstentialAd()
+	void interstitialAd()
 	{
 		GoogleMobileAds.Api.InterstitialAd interstitial = new GoogleMobileAds.Api.InterstitialAd("YOUR_ADMOB_INTERSTITIAL_UNIT_ID");
 		        // Create an empty ad request.
