@@ -111,17 +111,17 @@ public class gameOver : MonoBehaviour
 					// Score and distance reset only on replay; continue keeps them.
 					carControlerSec.scoreCount = 0;
 					carControlerSec.kmCount = 0;
-					adver.GetComponent<DynamicAds>().Hide();
+					adver.Hide();
 					Application.LoadLevel(SelectBg.bgLevel);
 				}
 				if(Physics.Raycast(ray, out hit) && hit.collider.gameObject.name == "SelectLevel"&& !carControlerSec.pauseOn)
 				{
-					adver.GetComponent<DynamicAds>().Hide();
+					adver.Hide();
 					Application.LoadLevel("selectWay");
 				}
 				if(Physics.Raycast(ray, out hit) && hit.collider.gameObject.name == "SelectBg"&& !carControlerSec.pauseOn)
 				{
-					adver.GetComponent<DynamicAds>().Hide();
+					adver.Hide();
 					Application.LoadLevel("selectBg");
 				}
 				
@@ -140,7 +140,7 @@ public class gameOver : MonoBehaviour
 					}
 					else
 					{
-						adver.GetComponent<DynamicAds>().Hide();
+						adver.Hide();
 						Application.LoadLevel(SelectBg.bgLevel);
 					}
 				}
